@@ -10,8 +10,6 @@ public class Pickup : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Turns one degree about the local Y axis each frame, so the spin speed follows the frame
-		// rate.
-		transform.Rotate(new Vector3(0, 1, 0));
+		transform.Rotate(new Vector3(0, 60, 0) * Time.deltaTime);
 	}
 }

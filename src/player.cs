@@ -19,11 +19,9 @@ public class player : MonoBehaviour {
 	/*
 	* main game loop
 	*/
-	void Update () {
+	void FixedUpdate () {
 		float moveHor = Input.GetAxis ("Horizontal");
 		float moveVer = Input.GetAxis ("Vertical");
-		// Force is added every frame rather than per physics step, so acceleration depends on the
-		// frame rate.
 		rd.AddForce (new Vector3 (moveHor, 0, moveVer)*Force);
 	}
 
