@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class player : MonoBehaviour {
-	private Rigidbody rd;
+	private Rigidbody rb;
 	public int Force = 5;
 	public Text text;
 	public GameObject wintext;
@@ -13,7 +13,7 @@ public class player : MonoBehaviour {
 	*/
 	void Start () {
 		Cursor.visible = false;
-		rd = GetComponent<Rigidbody>();
+		rb = GetComponent<Rigidbody>();
 	}
 
 	/*
@@ -22,7 +22,7 @@ public class player : MonoBehaviour {
 	void FixedUpdate () {
 		float moveHor = Input.GetAxis ("Horizontal");
 		float moveVer = Input.GetAxis ("Vertical");
-		rd.AddForce (new Vector3 (moveHor, 0, moveVer)*Force);
+		rb.AddForce (new Vector3 (moveHor, 0, moveVer)*Force);
 	}
 
 	/* 
